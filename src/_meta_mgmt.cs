@@ -1,0 +1,9 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+
+
+[assembly: AssemblyTitle( "GUI lesson" )]
+
+[assembly: AssemblyVersion( "1.0.0.0" )]
