@@ -21,7 +21,7 @@ namespace GUI_lesson.Tests
 
             var User = XDocument.Load("data.xml").Root.Elements("user").Single();
             Assert.Equal("alice", User.Attribute("name").Value);
-            Assert.Equal("secret", User.Attribute("pass").Value);
+            Assert.DoesNotContain("secret", User.ToString());
             Assert.Equal("0", User.Attribute("score").Value);
         }
 
