@@ -64,8 +64,12 @@ namespace GUI_lesson
             string Password = CreatePasswordEntry.Password;
             string PasswordConf = PasswordConfirm.Password;
 
+            if (Password != PasswordConf)
+            {
+                RegisterMessage.Content = "Error: Passwords do not match.";
+            }
             // true = username is NOT taken
-            if (Auth.Register(Username, Password) == true)
+            else if (Auth.Register(Username, Password) == true)
             {
                 RegisterMessage.Content = "Registration Successful, you may now login";
             }
@@ -111,15 +115,15 @@ namespace GUI_lesson
             // Empties out the textbox
             AnswerEntry.Text = "";
 
-            Score.setScore(Username, Score.getScore(Username) + 1);
             PointsDisplay.Content = "Logged in as: " + Username + "\nScore: " + Score.getScore(Username);
         }
 
         // Buttons!
         private void GuessButton(object sender, RoutedEventArgs e)
         {
-            if (AnswerEntry.Text.ToLower() == QuizAnswer.ToLower())
+            if (AnswerEntry.Text.ToLower() == QuizAnswer?.ToLower())
             {
+                Score.setScore(Username, Score.getScore(Username) + 1);
                 // Refresh the Q and A
                 RefreshQuestion();
                 CorrectDisplay.Background = Green;
@@ -169,7 +173,7 @@ namespace GUI_lesson
                 GuessNumber = 3;
             }
 
-            if (GuessNumber == SimonOrder[SimonClickCounter])
+            if (GuessNumber == SimonOrder[SimonClickCounter % SimonOrder.Length])
             {
                 SimonClickCounter++;
                 CorrectSound.Play();
