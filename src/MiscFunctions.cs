@@ -58,7 +58,12 @@ namespace GUI_lesson
                 }
                 else if (CurrentReading.Key == ConsoleKey.Backspace)
                 {
-                    continue;
+                    // drop the last character and its mask
+                    if (Password.Length > 0)
+                    {
+                        Password = Password.Substring(0, Password.Length - 1);
+                        Console.Write("\b \b");
+                    }
                 }
                 else
                 {
