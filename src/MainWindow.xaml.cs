@@ -79,7 +79,7 @@ namespace GUI_lesson
             }
         }
 
-        private void ShowMenu(object ender, RoutedEventArgs e)
+        private void ShowMenu(object sender, RoutedEventArgs e)
         {
             InternalGameControl.SelectedIndex = 0;
         }
